@@ -130,9 +130,9 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             Graphics g = e.Graphics;
             g.TextRenderingHint = TextRenderingHint.AntiAlias;
             SolidBrush brush = new SolidBrush(BarColor);
-            // Fraction of the range filled, e.g. min 0, max 200, value 50 gives 0.25; equal min
-            // and max divides by zero.
-            float percent = (float)(val - min) / (float)(max - min);
+            // Fraction of the range filled, e.g. min 0, max 200, value 50 gives 0.25; an empty
+            // range (equal min and max) counts as nothing filled.
+            float percent = max == min ? 0 : (float)(val - min) / (float)(max - min);
             Rectangle rect = this.ClientRectangle;
             rect.Width = (int)(rect.Width * percent);
 
@@ -141,9 +141,8 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             g.FillRectangle(new SolidBrush(Color.Gainsboro), rect1);
             g.DrawRectangle(Pens.LightGray, rect1);
             g.FillRectangle(brush, rect);
-            // The default label shows the raw value with a percent sign, which matches a
-            // percentage only when min is 0 and max is 100.
-            string displayText = val.ToString() + "%";
+            // The default label shows the filled percentage, rounded to a whole number.
+            string displayText = Math.Round(percent * 100).ToString() + "%";
             // A non-empty Text replaces the percentage label.
             if (string.IsNullOrEmpty(Text) == false)
             {
@@ -152,9 +151,8 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             //Draw the text that is over the blue
             RectangleF rectLarger = this.ClientRectangle;
-            // Width of the filled part used to clip the text; this uses Value / Maximum without
-            // the minimum, so it matches the bar only when min is 0.
-            rectLarger.Width = Convert.ToSingle(rectLarger.Width * this.Value / this.Maximum);
+            // Width of the filled part used to clip the text, the same as the bar's.
+            rectLarger.Width = rect.Width;
             Region overBlue = new Region(rectLarger);
             //Draw the text that is over the white
             Region overWhite = new Region(this.ClientRectangle);
