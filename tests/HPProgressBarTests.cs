@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 using SolutionsFrameworkService.HPDIA.Controls;
 using Xunit;
 
@@ -6,6 +7,16 @@ namespace SolutionsFrameworkService.HPDIA.Tests
 {
     public class HPProgressBarTests
     {
+        // Draws a red mark with the paint event's Graphics after the bar has painted.
+        private class MarkedBar : HPProgressBar
+        {
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                e.Graphics.FillRectangle(Brushes.Red, 0, 0, 5, 5);
+            }
+        }
+
         private static Bitmap Draw(int minimum, int maximum, int value, string text)
         {
             HPProgressBar bar = new HPProgressBar { Width = 200, Height = 30, Maximum = maximum, Minimum = minimum, Value = value, Text = text };
@@ -50,6 +61,10 @@ namespace SolutionsFrameworkService.HPDIA.Tests
             Assert.True(SameDrawing(Draw(50, 150, 100, "Copying"), Draw(0, 100, 50, "Copying")));
             Assert.False(SameDrawing(Draw(0, 100, 50, "Copying"), Draw(0, 100, 50, null)));
             Assert.True(SameDrawing(Draw(0, 0, 0, null), Draw(0, 100, 0, null)));
+
+            Bitmap marked = new Bitmap(200, 30);
+            new MarkedBar { Width = 200, Height = 30 }.DrawToBitmap(marked, new Rectangle(0, 0, 200, 30));
+            Assert.Equal(Color.Red.ToArgb(), marked.GetPixel(1, 1).ToArgb());
         }
     }
 }

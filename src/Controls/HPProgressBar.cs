@@ -138,7 +138,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
 
             // Draw the progress meter.
             Rectangle rect1 = new Rectangle(0, 0, Width - 1, Height - 1);
-            g.FillRectangle(new SolidBrush(Color.Gainsboro), rect1);
+            g.FillRectangle(Brushes.Gainsboro, rect1);
             g.DrawRectangle(Pens.LightGray, rect1);
             g.FillRectangle(brush, rect);
             // The default label shows the filled percentage, rounded to a whole number.
@@ -166,13 +166,12 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             g.DrawString(displayText, this.hpFont, Brushes.White,
                Width / 2 - textSize.Width / 2 , 4);
             g.Clip = overWhite; //text over white
-            g.DrawString(displayText, this.hpFont, new SolidBrush(BarColor),
+            g.DrawString(displayText, this.hpFont, brush,
                Width / 2 - textSize.Width / 2, 4);
 
             overBlue.Dispose();
             overWhite.Dispose();
             brush.Dispose();
-            g.Dispose();
         }
     }
 }
