@@ -108,38 +108,39 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.FillEllipse(backColorBrush, Width - (roundSize * 2), 0, roundSize * 2, roundSize * 2);
             g.FillEllipse(backColorBrush, 0, Height - (roundSize * 2), roundSize * 2, roundSize * 2);
+            backColorBrush.Dispose();
             if (this.Focused)
             {
                 if (CommonUtils.IsHighContrast)
                 {
-                    g.FillRectangle(new SolidBrush(SystemColors.Highlight), 0, 0, this.Width, this.Height);
+                    g.FillRectangle(SystemBrushes.Highlight, 0, 0, this.Width, this.Height);
                 }
                 // The focus rectangle is inset 5 px on every side, so it needs a button wider and
                 // taller than 10 px.
-                g.DrawRectangle(new Pen(Color.Black), 5, 5, this.Width - 10, this.Height - 10);
+                g.DrawRectangle(Pens.Black, 5, 5, this.Width - 10, this.Height - 10);
 
             }
             else
             {
-                g.DrawRectangle(new Pen(Color.Transparent), 0, 0, this.Width - 1, this.Height - 1);
+                g.DrawRectangle(Pens.Transparent, 0, 0, this.Width - 1, this.Height - 1);
                 if (CommonUtils.IsHighContrast)
-                    g.FillRectangle(new SolidBrush(Color.Transparent), 0, 0, Width, Height);
+                    g.FillRectangle(Brushes.Transparent, 0, 0, Width, Height);
             }
-            SolidBrush textColorBrush;
+            Brush textColorBrush;
             if (IsLinkButton)
-            { textColorBrush = new SolidBrush(SystemColors.HotTrack); }
+            { textColorBrush = SystemBrushes.HotTrack; }
 
             else
-            { textColorBrush = new SolidBrush(Color.White); }
+            { textColorBrush = Brushes.White; }
 
             // In high contrast the focused button is filled with the Highlight colour, so text
             // switches to HighlightText to stay readable.
             if (CommonUtils.IsHighContrast && Focused)
             {
                 if (IsLinkButton)
-                { textColorBrush = new SolidBrush(SystemColors.HighlightText); }
+                { textColorBrush = SystemBrushes.HighlightText; }
                 else
-                { textColorBrush = new SolidBrush(SystemColors.HighlightText); }
+                { textColorBrush = SystemBrushes.HighlightText; }
 
             }
             SizeF textSize = g.MeasureString(Text, this.Font);
