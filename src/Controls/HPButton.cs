@@ -23,18 +23,18 @@ namespace SolutionsFrameworkService.HPDIA.Controls
         /// The setter reapplies the look immediately so the colour change shows without waiting for
         /// a hover or enabled change.
         /// </summary>
-        public bool IsRedButton { get => _IsRedButton; set { _IsRedButton = value; if (_IsLinkButton) { SeLinkColor(); } else { SetNormalColor(); } } }
+        public bool IsRedButton { get => _IsRedButton; set { _IsRedButton = value; if (_IsLinkButton) { SetLinkColor(); } else { SetNormalColor(); } } }
 
         private bool _IsLinkButton;
         /// <summary>
         /// Whether this button will display as a link button--like a HyperLink link
         /// </summary>
-        public bool IsLinkButton { get => _IsLinkButton; set { _IsLinkButton = value; if (value) { SeLinkColor(); } else { SetNormalColor(); } } }
+        public bool IsLinkButton { get => _IsLinkButton; set { _IsLinkButton = value; if (value) { SetLinkColor(); } else { SetNormalColor(); } } }
 
         /// <summary>
         /// Sets the look and feel of this button to the way it looks when it's a link button.
         /// </summary>
-        private void SeLinkColor()
+        private void SetLinkColor()
         {
             try
             {
@@ -81,7 +81,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
 
             // Enabled state changes the colour, so the look is recomputed whenever it toggles.
             if (IsLinkButton)
-            { SeLinkColor(); return; }
+            { SetLinkColor(); return; }
             SetNormalColor();
         }
 
@@ -199,7 +199,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             // Leaving restores the resting look, link or normal, matching the state before the
             // hover.
             if (IsLinkButton)
-            { SeLinkColor(); return; }
+            { SetLinkColor(); return; }
             SetNormalColor();
         }
 
