@@ -88,8 +88,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
         protected override void OnPaint(PaintEventArgs pe)
         {
             SuspendLayout();
-            Graphics g = pe.Graphics;
-            DrawButton(g);
+            DrawButton(pe.Graphics);
             ResumeLayout();
 
         }
@@ -191,7 +190,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
                 BackColor = SystemColors.GrayText;
                 Cursor = Cursors.Default;
             }
-            this.Invalidate(); ;
+            this.Invalidate();
         }
 
         private void HPButton_MouseLeave(object sender, EventArgs e)
