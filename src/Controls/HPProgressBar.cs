@@ -111,7 +111,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
                 this.Invalidate(this.ClientRectangle);
             }
         }
-        public string Text
+        public new string Text
         {
             get
             {
@@ -132,7 +132,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             SolidBrush brush = new SolidBrush(BarColor);
             // Fraction of the range filled, e.g. min 0, max 200, value 50 gives 0.25; an empty
             // range (equal min and max) counts as nothing filled.
-            float percent = max == min ? 0 : (float)(val - min) / (float)(max - min);
+            float percent = max == min ? 0 : (float)(val - min) / (max - min);
             Rectangle rect = this.ClientRectangle;
             rect.Width = (int)(rect.Width * percent);
 
@@ -150,10 +150,7 @@ namespace SolutionsFrameworkService.HPDIA.Controls
             }
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             //Draw the text that is over the blue
-            RectangleF rectLarger = this.ClientRectangle;
-            // Width of the filled part used to clip the text, the same as the bar's.
-            rectLarger.Width = rect.Width;
-            Region overBlue = new Region(rectLarger);
+            Region overBlue = new Region(rect);
             //Draw the text that is over the white
             Region overWhite = new Region(this.ClientRectangle);
             // Everything outside the filled part, so each half of the text is drawn once.
